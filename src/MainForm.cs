@@ -411,9 +411,9 @@ namespace TextSnippetViewer
                 string folderPath = "";
                 string folderName = "";
 
-                // File nodes have a .txt extension and folder nodes have none. A folder whose name
-                // contains a dot would take the file branch.
-                if (Path.GetExtension(node.Name) != "")
+                // ImageIndex 1 marks a file node and 0 a folder node, so a folder whose name
+                // contains a dot still takes the folder branch.
+                if (node.ImageIndex == 1)
                 {
                     filePath = node.Name;                    
                     folderPath = Path.GetDirectoryName(filePath);
@@ -461,7 +461,7 @@ namespace TextSnippetViewer
                             {
                                 // Any extension the user types is dropped and ".txt" is always
                                 // appended, so the new file matches the "*.txt" listing.
-                                string NewFile = folderPath + "\\"
+                                string NewFile = folderPath + Path.DirectorySeparatorChar
                                                              + Path.GetFileNameWithoutExtension(inputbox.Value)
                                                              + ".txt";
                                 //--- ファイルの作成
@@ -535,12 +535,12 @@ namespace TextSnippetViewer
                                     // The renamed folder stays in the same parent folder; only its
                                     // last path segment changes.
                                     string parentPath = Directory.GetParent(folderPath).ToString();
-                                    folderPath = parentPath + "\\" + inputBox.Value;
+                                    folderPath = parentPath + Path.DirectorySeparatorChar + inputBox.Value;
                                     Directory.Move(filePath, folderPath);
                                 }
                                 else
                                 {
-                                    string destinationPath = folderPath + "\\" + inputBox.Value + ".txt";
+                                    string destinationPath = folderPath + Path.DirectorySeparatorChar + inputBox.Value + ".txt";
                                     File.Move(filePath, destinationPath);
                                 }
                             }
@@ -823,7 +823,7 @@ namespace TextSnippetViewer
                 if (Properties.Settings.Default.MyFolderPath == "")
                 {
                     Assembly asm = Assembly.GetEntryAssembly();
-                    m_folder = Path.GetDirectoryName(asm.Location) + "\\" + FOLDER;
+                    m_folder = Path.GetDirectoryName(asm.Location) + Path.DirectorySeparatorChar + FOLDER;
                 }
                 else
                 {
@@ -913,7 +913,7 @@ namespace TextSnippetViewer
                 }
                 else
                 {   //---Bカテゴリーが選択されている場合
-                    Common.AddNode( folderTree.Nodes, m_folder + "\\" + cbxCategory.Text, EXTENSION, tbxSearch.Text);
+                    Common.AddNode( folderTree.Nodes, m_folder + Path.DirectorySeparatorChar + cbxCategory.Text, EXTENSION, tbxSearch.Text);
                 }
 
                 folderTree.ExpandAll();
