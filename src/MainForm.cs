@@ -935,8 +935,9 @@ namespace TextSnippetViewer
     	        //--- 例外を記録
     	        Common.WriteTraceLog(fullName + "." + methodName + "でエラーが発生しました。", e);
 
-                // The cursor is reset here because the normal reset at the end of the try block is
-                // skipped when an exception is thrown.
+                // The cursor and the tree's update are reset here because the normal resets in the
+                // try block are skipped when an exception is thrown.
+                folderTree.EndUpdate();
                 Cursor = Cursors.Arrow;
                 return false;
     	    }

@@ -61,8 +61,10 @@ namespace TextSnippetViewer.Tests
                 catch (Exception e) { error = e; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            // A dialog left open by a broken job fails the test instead of hanging the run.
+            if (!thread.Join(60000)) { throw new TimeoutException("UI thread still running after 60 s"); }
             if (error != null) { throw new Exception(error.Message, error); }
         }
 

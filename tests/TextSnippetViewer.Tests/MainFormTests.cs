@@ -163,8 +163,7 @@ namespace TextSnippetViewer.Tests
             {
                 Field<ComboBox>(form, "cbxCategory").SelectedItem = "Mail";
                 TreeNodeCollection nodes = Field<TreeView>(form, "folderTree").Nodes;
-                Assert.Equal(1, nodes.Count);
-                Assert.Equal("Mail", nodes[0].Text);
+                Assert.Equal("Mail", Assert.Single(nodes.Cast<TreeNode>()).Text);
                 Assert.Equal(Path.Combine(root, "Mail"), nodes[0].Name);
                 Assert.NotNull(Node(form, Path.Combine(root, "Mail", "Deep", "定型.txt")));
             });
@@ -187,6 +186,8 @@ namespace TextSnippetViewer.Tests
                 Assert.False(form.IsDisposed);
                 Assert.Contains("InitializeListでエラーが発生しました。",
                     File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TraceLog.txt")));
+                search.Text = "";
+                Assert.True(Node(form, Path.Combine(root, "Code", "try.txt")).IsVisible);
             });
         }
 
