@@ -15,8 +15,6 @@ namespace TextSnippetViewer.Tests
     // Makes a snippet folder, points the settings at it and drives MainForm on a UI thread of its own.
     static class Harness
     {
-        public static readonly Encoding ShiftJis = Encoding.GetEncoding("Shift_JIS");
-
         // Mail (with Deep inside it) and Code are categories; トップ.txt lies at the top level.
         public static string MakeFolder()
         {
@@ -32,7 +30,7 @@ namespace TextSnippetViewer.Tests
         {
             string path = Path.Combine(root, relative);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text, ShiftJis);
+            File.WriteAllText(path, text, Encoding.GetEncoding("Shift_JIS"));
             return path;
         }
 
