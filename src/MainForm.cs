@@ -154,6 +154,10 @@ namespace TextSnippetViewer
         //ツリーのノードが選択されたらプレビュー表示
         private void folderTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            StackTrace st = new StackTrace(false);
+            string fullName = st.GetFrame(0).GetMethod().ReflectedType.FullName;
+            string methodName = st.GetFrame(0).GetMethod().Name;
+
             // Reads SelectedNode rather than e.Node. This also covers the Nodes.Clear in
             // InitializeList, which can leave no selection.
             TreeNode node = folderTree.SelectedNode;
@@ -172,11 +176,19 @@ namespace TextSnippetViewer
             }
 
             //--- スニペットの表示
-            StreamReader sr = new StreamReader(node.Name, Encoding.GetEncoding(CHRCODE));
-            string strSnippet = sr.ReadToEnd();
-            sr.Close();
-
-            tbxCode.Text = strSnippet;
+            try
+            {
+                using (StreamReader sr = new StreamReader(node.Name, Encoding.GetEncoding(CHRCODE)))
+                {
+                    tbxCode.Text = sr.ReadToEnd();
+                }
+            }
+            catch (Exception EX)
+            {
+                //--- 読めないファイル（一覧の作成後に削除・移動された等）はプレビューを空にして記録
+                tbxCode.Text = "";
+                Common.WriteTraceLog(fullName + "." + methodName + "でエラーが発生しました。", EX);
+            }
         }
         #endregion
         #endregion
@@ -1038,9 +1050,9 @@ namespace TextSnippetViewer
                 { return; }
 
                 //--- スニペットの読み込み
-                StreamReader sr = new StreamReader(node.Name, Encoding.GetEncoding(CHRCODE));
-                string strSnippet = sr.ReadToEnd();
-                sr.Close();
+                string strSnippet;
+                using (StreamReader sr = new StreamReader(node.Name, Encoding.GetEncoding(CHRCODE)))
+                { strSnippet = sr.ReadToEnd(); }
 
                 //--- クリップボードにコピー
                 if (strSnippet != "")
