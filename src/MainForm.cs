@@ -178,10 +178,11 @@ namespace TextSnippetViewer
             //--- スニペットの表示
             try
             {
+                string strSnippet;
                 using (StreamReader sr = new StreamReader(node.Name, Encoding.GetEncoding(CHRCODE)))
-                {
-                    tbxCode.Text = sr.ReadToEnd();
-                }
+                { strSnippet = sr.ReadToEnd(); }
+
+                tbxCode.Text = strSnippet;
             }
             catch (Exception EX)
             {
